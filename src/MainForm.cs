@@ -413,7 +413,7 @@ namespace WebAPI
             string str = "";//空字符串
             // The group request below needs the organisation id that SetOrg fills in, so the
             // organisation has to be fetched first.
-            str = CommandClass.GetOrg("https://cloud.vendor.example/api/orgs", token);
+            str = CommandClass.GetOrg(CommandClass.GetOrgUrl(), token);
             if (str.Length == 0)
             {
                 this.Invoke(updatestr, "请求超时...", true);
