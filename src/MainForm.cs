@@ -347,6 +347,11 @@ namespace WebAPI
             devNumber = Lv_Dev.SelectedItems[0].SubItems[3].Text;
             devID = Lv_Dev.SelectedItems[0].SubItems[0].Text;
 
+            //关闭之前的ws
+            if (ws != null && ws.IsAlive)
+            {
+                ws.Close();
+            }
             //获取websocket连接url
             CommandClass.GetWWSUrl(txb_Token.Text, orgInfo.id);
             //连接websocket 客户端
@@ -592,9 +597,8 @@ namespace WebAPI
             byte[] data = new byte[by.Length - 1];
             Buffer.BlockCopy(by, 1, data, 0, data.Length);
             rtb_Log.SelectionColor = Color.Green;
-            // Lowercase hh is a 12-hour clock with no AM/PM marker, unlike the HH used by the
-            // status-bar clock.
-            rtb_Log.AppendText("[" + DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + "]  ");
+            // HH is a 24-hour clock, as in the status-bar clock.
+            rtb_Log.AppendText("[" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "]  ");
             if (isShowHex)
                 rtb_Log.AppendText(Utils.ByteToHexStr(data.ToArray().ToArray()));
             else
@@ -795,7 +799,7 @@ namespace WebAPI
             byte[] bynumber = Encoding.UTF8.GetBytes(devNumber);
             // Here the payload is written from offset 21, right after the 20-byte device-number
             // field, the same offset the LED command frame uses.
-            byData = new byte[bynumber.Length + b.Length + 1];
+            byData = new byte[21 + b.Length];
 
             byData[0] = (byte)cmd;
             for (int i = 0; i < bynumber.Length; i++)
@@ -824,7 +828,7 @@ namespace WebAPI
             // always UTF-8.
             byte[] b = Encoding.Default.GetBytes(str);
             byte[] bynumber = Encoding.UTF8.GetBytes(devNumber);
-            byte[] byData = new byte[b.Length + bynumber.Length + 1];
+            byte[] byData = new byte[21 + b.Length];
 
             byData[0] = (byte)cmd;
             for (int i = 0; i < bynumber.Length; i++)
@@ -929,13 +933,16 @@ namespace WebAPI
             try
             {
                 // In hex mode the text is converted to bytes first. Any conversion or send error
-                // is swallowed without a message.
+                // is shown in the log.
                 if (isSendHex)//发送Hex数据
                     ws.Send(GetMasterCmd(0x03, devNumber, Utils.hexStringToByte(sendData)));
                 else
                     ws.Send(GetMasterCmd(0x03, devNumber, sendData));
             }
-            catch { }
+            catch
+            {
+                this.Invoke(updatestr, "发送数据失败", true);
+            }
         }
 
         private void rxb_SendData_TextChanged(object sender, EventArgs e)

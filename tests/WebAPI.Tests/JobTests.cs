@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using WebSocketSharp;
 using Xunit;
@@ -57,8 +56,7 @@ namespace WebAPI.Tests
                 Assert.Equal(new[] { "12", "11" }, Column(groups, 0));
                 Assert.Equal(new[] { "1", "2" }, Column(devs, 0));
                 Assert.Equal(new[] { "连接", "断开" }, Column(devs, 4));
-                WebSocket ws = (WebSocket)typeof(MainForm).GetField("ws", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(w.Form);
-                Assert.Equal(WebSocketState.Open, ws.ReadyState);
+                Assert.Equal(WebSocketState.Open, w.Socket.ReadyState);
                 Assert.Equal(Cloud.Number, MainForm.devNumber);
             }
         }
@@ -88,9 +86,23 @@ namespace WebAPI.Tests
             using (Window w = new Window())
             {
                 w.Fetch();
+                WebSocket old = w.Socket;
                 w.Get<ListView>("Lv_Group").Items[1].Selected = true;
                 Assert.Equal(new[] { "3" }, Column(w.Get<ListView>("Lv_Dev"), 0));
                 Assert.Equal(new[] { "连接" }, Column(w.Get<ListView>("Lv_Dev"), 4));
+                Assert.Equal(WebSocketState.Closed, old.ReadyState);//选中新设备时关闭旧连接
+
+                w.Click("btn_Dev_Message");//设备号不足20字节
+                Assert.True(w.Send("HI", "48 49"));
+                w.Get<CheckBox>("cb_Hex").Checked = true;
+                try
+                {
+                    Assert.True(w.Send("4A 4B", "4A 4B"));
+                }
+                finally
+                {
+                    w.Get<CheckBox>("cb_Hex").Checked = false;
+                }
             }
         }
 

@@ -75,6 +75,8 @@ namespace WebAPI.Tests
 
         public string Log { get { return Get<RichTextBox>("rtb_Log").Text; } }
 
+        public WebSocketSharp.WebSocket Socket { get { return (WebSocketSharp.WebSocket)typeof(MainForm).GetField("ws", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form); } }
+
         public void Click(string name)
         {
             Get<Button>(name).PerformClick();
