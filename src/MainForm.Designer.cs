@@ -77,7 +77,7 @@ namespace WebAPI
             this.toolStripSplitButton1 = new System.Windows.Forms.ToolStripSplitButton();
             this.正点原子官方论坛ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.软件库ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.wewqToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.退出ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripStatusLblRevCnt = new System.Windows.Forms.ToolStripStatusLabel();
@@ -538,7 +538,7 @@ namespace WebAPI
             this.toolStripSplitButton1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.正点原子官方论坛ToolStripMenuItem,
             this.软件库ToolStripMenuItem,
-            this.wewqToolStripMenuItem});
+            this.退出ToolStripMenuItem});
             this.toolStripSplitButton1.Image = ((System.Drawing.Image)(resources.GetObject("toolStripSplitButton1.Image")));
             this.toolStripSplitButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripSplitButton1.Name = "toolStripSplitButton1";
@@ -558,12 +558,12 @@ namespace WebAPI
             this.软件库ToolStripMenuItem.Text = "原子软件库";
             this.软件库ToolStripMenuItem.Click += new System.EventHandler(this.软件库ToolStripMenuItem_Click);
             // 
-            // wewqToolStripMenuItem
+            // 退出ToolStripMenuItem
             // 
-            this.wewqToolStripMenuItem.Name = "wewqToolStripMenuItem";
-            this.wewqToolStripMenuItem.Size = new System.Drawing.Size(148, 22);
-            this.wewqToolStripMenuItem.Text = "退出";
-            this.wewqToolStripMenuItem.Click += new System.EventHandler(this.wewqToolStripMenuItem_Click);
+            this.退出ToolStripMenuItem.Name = "退出ToolStripMenuItem";
+            this.退出ToolStripMenuItem.Size = new System.Drawing.Size(148, 22);
+            this.退出ToolStripMenuItem.Text = "退出";
+            this.退出ToolStripMenuItem.Click += new System.EventHandler(this.退出ToolStripMenuItem_Click);
             // 
             // toolStripStatusLabel1
             // 
@@ -692,7 +692,7 @@ namespace WebAPI
         private System.Windows.Forms.StatusStrip statusStripCom;
         private System.Windows.Forms.ToolStripSplitButton toolStripSplitButton1;
         private System.Windows.Forms.ToolStripMenuItem 软件库ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem wewqToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 退出ToolStripMenuItem;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLblRevCnt;

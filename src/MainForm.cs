@@ -1024,7 +1024,7 @@ namespace WebAPI
             index = 0; 
         }
 
-        private void wewqToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 退出ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Application.Exit();
         }
