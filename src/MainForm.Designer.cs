@@ -513,8 +513,8 @@ namespace WebAPI
             this.txb_SendData.ScrollBars = System.Windows.Forms.ScrollBars.Both;
             this.txb_SendData.Size = new System.Drawing.Size(184, 99);
             this.txb_SendData.TabIndex = 0;
-            this.txb_SendData.TextChanged += new System.EventHandler(this.rxb_SendData_TextChanged);
-            this.txb_SendData.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.rxb_SendData_KeyPress);
+            this.txb_SendData.TextChanged += new System.EventHandler(this.txb_SendData_TextChanged);
+            this.txb_SendData.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txb_SendData_KeyPress);
             // 
             // statusStripCom
             // 

@@ -945,14 +945,14 @@ namespace WebAPI
             }
         }
 
-        private void rxb_SendData_TextChanged(object sender, EventArgs e)
+        private void txb_SendData_TextChanged(object sender, EventArgs e)
         {
            
             sendData = txb_SendData.Text;
         }
        
         //键盘按下事件
-        private void rxb_SendData_KeyPress(object sender, KeyPressEventArgs e)
+        private void txb_SendData_KeyPress(object sender, KeyPressEventArgs e)
         {
             char c = e.KeyChar;
             if (isSendHex)//发送包括十六进制数据
