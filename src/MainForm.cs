@@ -305,8 +305,7 @@ namespace WebAPI
             if (Lv_Group.SelectedItems.Count <= 0) { return; }//如果没有选中那么就跳出
 
             this.Invoke(updatestr, "正在获取设备信息...", false);
-            string str = "";//空字符串
-            str = CommandClass.GetOrg(CommandClass.GetDevOfGroupUrl(orgInfo.id, Lv_Group.SelectedItems[0].Text), txb_Token.Text);
+            string str = CommandClass.GetOrg(CommandClass.GetDevOfGroupUrl(orgInfo.id, Lv_Group.SelectedItems[0].Text), txb_Token.Text);
             txb_Info.AppendText(str);
             devInfo = Utils.delstr(str);
             // The response is split before the empty check, and an empty string means the request
@@ -352,8 +351,6 @@ namespace WebAPI
             {
                 ws.Close();
             }
-            //获取websocket连接url
-            CommandClass.GetWWSUrl(txb_Token.Text, orgInfo.id);
             //连接websocket 客户端
             ws = new WebSocket(CommandClass.GetWWSUrl(txb_Token.Text, orgInfo.id));
             //启动监听设备信息
@@ -380,8 +377,7 @@ namespace WebAPI
 
         private string GetDevState(string devid)
         {
-            string str = "";
-            str = CommandClass.GetOrg(CommandClass.GetConStateUrl(orgInfo.id, devid), txb_Token.Text);
+            string str = CommandClass.GetOrg(CommandClass.GetConStateUrl(orgInfo.id, devid), txb_Token.Text);
             txb_Info.AppendText(str);
             string[] temp = Utils.delstr(str);
             if (GetCodeOrMessage(temp))
@@ -415,10 +411,9 @@ namespace WebAPI
             this.Invoke(updatestr, "正在获取数据...", false);
             if (txb_Token.Text.Length <= 0) { return; }//token是否为空，为空跳出，不执行
             token = txb_Token.Text;
-            string str = "";//空字符串
             // The group request below needs the organisation id that SetOrg fills in, so the
             // organisation has to be fetched first.
-            str = CommandClass.GetOrg(CommandClass.GetOrgUrl(), token);
+            string str = CommandClass.GetOrg(CommandClass.GetOrgUrl(), token);
             if (str.Length == 0)
             {
                 this.Invoke(updatestr, "请求超时...", true);
@@ -430,7 +425,6 @@ namespace WebAPI
             {
                 //设置org对象
                 SetOrg();
-                str = "";
                 str = CommandClass.GetOrg(CommandClass.GetGroupListUrl(orgInfo.id), token);
                 txb_Info.AppendText(str);
                 GroupList = Utils.delstr(str);
@@ -600,9 +594,9 @@ namespace WebAPI
             // HH is a 24-hour clock, as in the status-bar clock.
             rtb_Log.AppendText("[" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "]  ");
             if (isShowHex)
-                rtb_Log.AppendText(Utils.ByteToHexStr(data.ToArray().ToArray()));
+                rtb_Log.AppendText(Utils.ByteToHexStr(data));
             else
-                rtb_Log.AppendText(Encoding.Default.GetString((data.ToArray().ToArray())));
+                rtb_Log.AppendText(Encoding.Default.GetString(data));
 
             rtb_Log.AppendText("\r\n");
             rtb_Log.Focus();
@@ -794,14 +788,12 @@ namespace WebAPI
         public static byte[] GetMasterCmd(byte cmd, string devNumber, byte[] b)
         {
 
-            byte[] byData = null;
-
             byte[] bynumber = Encoding.UTF8.GetBytes(devNumber);
             // Here the payload is written from offset 21, right after the 20-byte device-number
             // field, the same offset the LED command frame uses.
-            byData = new byte[21 + b.Length];
+            byte[] byData = new byte[21 + b.Length];
 
-            byData[0] = (byte)cmd;
+            byData[0] = cmd;
             for (int i = 0; i < bynumber.Length; i++)
             {
                 byData[i + 1] = bynumber[i];
@@ -830,7 +822,7 @@ namespace WebAPI
             byte[] bynumber = Encoding.UTF8.GetBytes(devNumber);
             byte[] byData = new byte[21 + b.Length];
 
-            byData[0] = (byte)cmd;
+            byData[0] = cmd;
             for (int i = 0; i < bynumber.Length; i++)
             {
                 byData[i + 1] = bynumber[i];
@@ -885,8 +877,7 @@ namespace WebAPI
                 // The request runs inside Invoke, so it blocks the UI thread until it returns.
                 this.Invoke(new Action(() =>
                 {
-                    string str = "";//空字符串
-                    str = CommandClass.GetOrg(CommandClass.GetDevHistory(orgInfo.id, devNumber), token);
+                    string str = CommandClass.GetOrg(CommandClass.GetDevHistory(orgInfo.id, devNumber), token);
                     
                     devhistory = Utils.delstr(str);
                     if (str.Length == 0)
