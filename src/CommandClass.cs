@@ -44,7 +44,7 @@ namespace WebAPI
         }
 
         //获取设备历史数据url
-        public static string GetDevHistory(string orgId, string devNumber)
+        public static string GetDevHistoryUrl(string orgId, string devNumber)
         {
             return GetOrgUrl() + "/" + orgId + "/devices/" + devNumber + "/history";
         }
@@ -61,7 +61,7 @@ namespace WebAPI
         /// <param name="url"></param>
         /// <param name="token"></param>
         /// <returns></returns>
-        public static string GetOrg(string url, string token)
+        public static string HttpGet(string url, string token)
         {
             try
             {
@@ -92,7 +92,7 @@ namespace WebAPI
 
     public class GroupList
     {
-        public string devID;
+        public string id;
         public string acc_id;
         public string acc_name;
         public string org_id;

@@ -148,7 +148,7 @@ namespace WebAPI
                 try
                 {
                     groupobj = new GroupList();
-                    groupobj.devID = GroupList[i].Substring(GroupList[i].IndexOf(':') + 1).Trim();
+                    groupobj.id = GroupList[i].Substring(GroupList[i].IndexOf(':') + 1).Trim();
                     groupobj.acc_id = GroupList[i + 1].Substring(GroupList[i + 1].IndexOf(':') + 1).Trim();
                     groupobj.acc_name = GroupList[i + 2].Substring(GroupList[i + 2].IndexOf(':') + 1).Trim();
                     groupobj.org_id = GroupList[i + 3].Substring(GroupList[i + 3].IndexOf(':') + 1).Trim();
@@ -231,7 +231,7 @@ namespace WebAPI
             for (int i = groupList.Count - 1; i >= 0; i--)
             {
                 item = new ListViewItem();
-                item.Text = groupList[i].devID;
+                item.Text = groupList[i].id;
                 item.SubItems.Add(groupList[i].name);
                 Lv_Group.Items.Add(item);
             }
@@ -305,7 +305,7 @@ namespace WebAPI
             if (Lv_Group.SelectedItems.Count <= 0) { return; }//如果没有选中那么就跳出
 
             this.Invoke(updatestr, "正在获取设备信息...", false);
-            string str = CommandClass.GetOrg(CommandClass.GetDevOfGroupUrl(orgInfo.id, Lv_Group.SelectedItems[0].Text), txb_Token.Text);
+            string str = CommandClass.HttpGet(CommandClass.GetDevOfGroupUrl(orgInfo.id, Lv_Group.SelectedItems[0].Text), txb_Token.Text);
             txb_Info.AppendText(str);
             devInfo = Utils.delstr(str);
             // The response is split before the empty check, and an empty string means the request
@@ -377,7 +377,7 @@ namespace WebAPI
 
         private string GetDevState(string devid)
         {
-            string str = CommandClass.GetOrg(CommandClass.GetConStateUrl(orgInfo.id, devid), txb_Token.Text);
+            string str = CommandClass.HttpGet(CommandClass.GetConStateUrl(orgInfo.id, devid), txb_Token.Text);
             txb_Info.AppendText(str);
             string[] temp = Utils.delstr(str);
             if (GetCodeOrMessage(temp))
@@ -413,7 +413,7 @@ namespace WebAPI
             token = txb_Token.Text;
             // The group request below needs the organisation id that SetOrg fills in, so the
             // organisation has to be fetched first.
-            string str = CommandClass.GetOrg(CommandClass.GetOrgUrl(), token);
+            string str = CommandClass.HttpGet(CommandClass.GetOrgUrl(), token);
             if (str.Length == 0)
             {
                 this.Invoke(updatestr, "请求超时...", true);
@@ -425,7 +425,7 @@ namespace WebAPI
             {
                 //设置org对象
                 SetOrg();
-                str = CommandClass.GetOrg(CommandClass.GetGroupListUrl(orgInfo.id), token);
+                str = CommandClass.HttpGet(CommandClass.GetGroupListUrl(orgInfo.id), token);
                 txb_Info.AppendText(str);
                 GroupList = Utils.delstr(str);
                 if (GetCodeOrMessage(GroupList))
@@ -877,7 +877,7 @@ namespace WebAPI
                 // The request runs inside Invoke, so it blocks the UI thread until it returns.
                 this.Invoke(new Action(() =>
                 {
-                    string str = CommandClass.GetOrg(CommandClass.GetDevHistory(orgInfo.id, devNumber), token);
+                    string str = CommandClass.HttpGet(CommandClass.GetDevHistoryUrl(orgInfo.id, devNumber), token);
                     
                     devhistory = Utils.delstr(str);
                     if (str.Length == 0)

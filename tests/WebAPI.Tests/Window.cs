@@ -35,7 +35,7 @@ namespace WebAPI.Tests
                 RedirectStandardOutput = true
             });
             CommandClass.CloudUrl = url;
-            for (int i = 0; i < 200 && CommandClass.GetOrg(CommandClass.GetOrgUrl(), Token) == ""; i++)
+            for (int i = 0; i < 200 && CommandClass.HttpGet(CommandClass.GetOrgUrl(), Token) == ""; i++)
                 Thread.Sleep(100);
         }
 
